@@ -36,6 +36,7 @@ public class GameObject : Object
 {
     public Transform transform;
     public bool activeSelf = true;
+    public new bool destroyed => base.destroyed || transform.parent?.gameObject.destroyed == true;
     public GameObject() { transform = new Transform { gameObject = this }; }
     public void SetActive(bool value) { activeSelf = value; }
     public T AddComponent<T>() where T : Component, new()
@@ -67,30 +68,31 @@ public class Animator : Component
 
 public class MonoBehaviour : Component
 {
+    public bool enabled = true;
     public void StartCoroutine(IEnumerator routine)
     {
-        if (routine.MoveNext()) Engine.routines.Add(routine);
+        if (routine.MoveNext()) Engine.routines.Add((this, routine));
     }
 }
 
 public static class Engine
 {
     public static List<MonoBehaviour> behaviours = new();
-    public static List<IEnumerator> routines = new();
+    public static List<(MonoBehaviour, IEnumerator)> routines = new();
     static HashSet<MonoBehaviour> started = new();
 
     public static void Frame(float deltaTime)
     {
         Time.deltaTime = deltaTime;
         foreach (var behaviour in behaviours)
-            if (!behaviour.gameObject.destroyed)
+            if (!behaviour.gameObject.destroyed && behaviour.enabled)
             {
                 if (started.Add(behaviour)) Call(behaviour, "Start");
                 Call(behaviour, "Update");
             }
-        foreach (var routine in routines.ToArray())
-            if (!(routine.Current is WaitForSeconds wait && (wait.seconds -= deltaTime) > 0) && !routine.MoveNext())
-                routines.Remove(routine);
+        foreach (var (behaviour, routine) in routines.ToArray())
+            if (behaviour.gameObject.destroyed || !(routine.Current is WaitForSeconds wait && (wait.seconds -= deltaTime) > 0) && !routine.MoveNext())
+                routines.Remove((behaviour, routine));
     }
 
     static void Call(MonoBehaviour behaviour, string name) =>

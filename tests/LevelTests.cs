@@ -42,9 +42,9 @@ public class LevelTests
         Equal(150f, boss.healthBar.value);
         boss.TakeDamage(150);
         Equal(new[] { "die" }, boss.anim.triggers);
-        True(boss.gameObject.destroyed && boss.healthBar.gameObject.destroyed && boss.goal.activeSelf);
+        True(boss.healthBar.gameObject.destroyed && boss.goal.activeSelf);
         level.Run(1.9f);
-        False(room.destroyed);
+        False(boss.gameObject.destroyed || room.destroyed);
         level.Run(0.2f);
         True(room.destroyed);
     }

@@ -43,7 +43,7 @@ public class SlimeBossAI : MonoBehaviour
         {
             anim.SetTrigger("die");
             Destroy(healthBar.gameObject);
-            Destroy(transform.gameObject);
+            enabled = false;
             goal.SetActive(true);
             StartCoroutine(WaitAndDestory());
         }
